@@ -1,0 +1,16 @@
+using Model.EntityBase;
+using Services.DataAccess.Repository;
+using SQLite;
+
+namespace Services.DataAccess.Repository.Compute
+{
+    /// <summary>
+    /// Repository for PnFocalGatingMapping rows, on the caller's connection.
+    /// </summary>
+    public class PnFocalGatingMappingRepository : Repository<PnFocalGatingMapping>, IPnFocalGatingMappingRepository
+    {
+        public PnFocalGatingMappingRepository(SQLiteConnection db) : base(db)
+        {
+        }
+    }
+}

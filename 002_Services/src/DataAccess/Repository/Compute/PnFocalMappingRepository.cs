@@ -1,0 +1,16 @@
+using Model.EntityBase;
+using Services.DataAccess.Repository;
+using SQLite;
+
+namespace Services.DataAccess.Repository.Compute
+{
+    /// <summary>
+    /// Repository for PnFocalMapping rows, on the caller's connection.
+    /// </summary>
+    public class PnFocalMappingRepository : Repository<PnFocalMapping>, IPnFocalMappingRepository
+    {
+        public PnFocalMappingRepository(SQLiteConnection db) : base(db)
+        {
+        }
+    }
+}

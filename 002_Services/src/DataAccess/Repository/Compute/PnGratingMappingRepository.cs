@@ -1,0 +1,16 @@
+using Model.EntityBase;
+using Services.DataAccess.Repository;
+using SQLite;
+
+namespace Services.DataAccess.Repository.Compute
+{
+    /// <summary>
+    /// Repository for PnGratingMapping rows, on the caller's connection.
+    /// </summary>
+    public class PnGratingMappingRepository : Repository<PnGratingMapping>, IPnGratingMappingRepository
+    {
+        public PnGratingMappingRepository(SQLiteConnection db) : base(db)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Model.EntityBase;
+using Services.DataAccess.Repository;
+using SQLite;
+
+namespace Services.DataAccess.Repository.Compute
+{
+    /// <summary>
+    /// Repository for PnSlitCoeffMapping rows, on the caller's connection.
+    /// </summary>
+    public class PnSlitCoeffMappingRepository : Repository<PnSlitCoeffMapping>, IPnSlitCoeffMappingRepository
+    {
+        public PnSlitCoeffMappingRepository(SQLiteConnection db) : base(db)
+        {
+        }
+    }
+}
