@@ -5,11 +5,9 @@ using Services.DataAccess;
 using Common.Logger;
 using Model.EntityBase;
 using Common;
-using Model.Entity;
 using Services.Services.Base;
 using Services.Configuration;
 using Common.Localize;
-using Common.Extensions;
 
 namespace Services.Business
 {

@@ -1,6 +1,3 @@
-using Model.Models;
-using Model.Helpers;
-
 namespace Model.Business
 {
     public class EventExtention

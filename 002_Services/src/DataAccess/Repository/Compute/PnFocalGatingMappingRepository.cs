@@ -4,6 +4,10 @@ using SQLite;
 
 namespace Services.DataAccess.Repository.Compute
 {
+    public interface IPnFocalGatingMappingRepository : IRepository<PnFocalGatingMapping>
+    {
+    }
+
     /// <summary>
     /// Repository for PnFocalGatingMapping rows, on the caller's connection.
     /// </summary>

@@ -4,6 +4,10 @@ using SQLite;
 
 namespace Services.DataAccess.Repository.Compute
 {
+    public interface IPnFocalMappingRepository : IRepository<PnFocalMapping>
+    {
+    }
+
     /// <summary>
     /// Repository for PnFocalMapping rows, on the caller's connection.
     /// </summary>

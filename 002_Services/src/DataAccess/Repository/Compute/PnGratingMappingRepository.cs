@@ -4,6 +4,10 @@ using SQLite;
 
 namespace Services.DataAccess.Repository.Compute
 {
+    public interface IPnGratingMappingRepository : IRepository<PnGratingMapping>
+    {
+    }
+
     /// <summary>
     /// Repository for PnGratingMapping rows, on the caller's connection.
     /// </summary>

@@ -4,6 +4,10 @@ using SQLite;
 
 namespace Services.DataAccess.Repository.Compute
 {
+    public interface IPnSlitCoeffMappingRepository : IRepository<PnSlitCoeffMapping>
+    {
+    }
+
     /// <summary>
     /// Repository for PnSlitCoeffMapping rows, on the caller's connection.
     /// </summary>

@@ -4,6 +4,10 @@ using SQLite;
 
 namespace Services.DataAccess.Repository.Compute
 {
+    public interface ISYS_DICRepository : IRepository<SYS_DIC>
+    {
+    }
+
     /// <summary>
     /// Repository for SYS_DIC dictionary rows, on the caller's connection.
     /// </summary>
