@@ -3,6 +3,10 @@ using Services.Configuration;
 
 namespace GarneVik.Common.Bootstrap
 {
+    public interface ICleanUp
+    {
+    }
+
     /// <summary>
     /// Receives the user settings and logger through the container, but holds no methods here.
     /// </summary>

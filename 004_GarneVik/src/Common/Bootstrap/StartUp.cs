@@ -11,6 +11,11 @@ using System.Threading;
 
 namespace GarneVik.Common.Bootstrap
 {
+    public interface IStartUp
+    {
+        void Initilize();
+    }
+
     public class StartUp : IStartUp
     {
         private readonly ILogger _logger;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 using Model.Constant;
 using Model.EntityBase;
 using System.Collections.Generic;

@@ -22,10 +22,7 @@ using Common.Logger;
 using Common.Localize;
 using Services.Business;
 using Services.Configuration;
-using Model.Enum;
-using GarneVik.Module.Log;
 using System.IO;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Reflection;
 

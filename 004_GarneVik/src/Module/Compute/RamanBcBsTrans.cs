@@ -11,10 +11,7 @@ using Services.Business;
 using GarneVik.Common.Extention;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Text;
-using DevExpress.XtraEditors.Mask;
 using ExcelUtility;
 
 namespace GarneVik.Module.Compute

@@ -1,7 +1,5 @@
 using DevExpress.LookAndFeel;
-using DevExpress.LookAndFeel.Helpers;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 using Model;
 using Model.Business;
 using Model.Constant;
