@@ -217,7 +217,7 @@ namespace DevExpress.XtraEditors
     {
         public SpinEdit() : base(new RepositoryItemButtonEdit())
         {
-            EditValue = 0m;
+            Text = "0";
         }
 
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;

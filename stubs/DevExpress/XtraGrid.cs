@@ -159,11 +159,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return _focusedRowHandle; }
             set
             {
-                _focusedRowHandle = value < _rows.Count ? value : -1;
                 var table = GridControl.Table;
+                table.SelectionChanged -= Table_SelectionChanged;
                 table.ClearSelection();
-                if (_focusedRowHandle >= 0 && _focusedRowHandle < table.Rows.Count)
-                    table.Rows[_focusedRowHandle].Selected = true;
+                if (value >= 0 && value < table.Rows.Count)
+                    table.Rows[value].Selected = true;
+                table.SelectionChanged += Table_SelectionChanged;
+                _focusedRowHandle = value < _rows.Count ? value : -1;
             }
         }
 
@@ -175,7 +177,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void Fill()
         {
             var table = GridControl.Table;
-            table.SelectionChanged -= Table_SelectionChanged;
             table.Rows.Clear();
             table.Columns.Clear();
             if (IndicatorWidth > 0)
@@ -211,7 +212,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 row.HeaderCell.Value = indicator.Info.DisplayText;
             }
             FocusedRowHandle = _rows.Count > 0 ? 0 : -1;
-            table.SelectionChanged += Table_SelectionChanged;
         }
 
         private void Table_SelectionChanged(object sender, EventArgs e)
