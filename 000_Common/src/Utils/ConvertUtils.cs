@@ -14,20 +14,20 @@ namespace Common.Utils
         /// </summary>
         public static float ToFloat(this object value, float defaultValue = 0f)
         {
-            return Convert(value, v => System.Convert.ToSingle(v, CultureInfo.InvariantCulture), defaultValue);
+            return ConvertOr(value, v => System.Convert.ToSingle(v, CultureInfo.InvariantCulture), defaultValue);
         }
 
         public static int ToInt(this object value)
         {
-            return Convert(value, v => System.Convert.ToInt32(v, CultureInfo.InvariantCulture), 0);
+            return ConvertOr(value, v => System.Convert.ToInt32(v, CultureInfo.InvariantCulture), 0);
         }
 
         public static decimal ToDecimal(this object value)
         {
-            return Convert(value, v => System.Convert.ToDecimal(v, CultureInfo.InvariantCulture), 0m);
+            return ConvertOr(value, v => System.Convert.ToDecimal(v, CultureInfo.InvariantCulture), 0m);
         }
 
-        private static TValue Convert<TValue>(object value, Func<object, TValue> convert, TValue defaultValue)
+        private static TValue ConvertOr<TValue>(object value, Func<object, TValue> convert, TValue defaultValue)
         {
             if (value == null || value is DBNull)
                 return defaultValue;

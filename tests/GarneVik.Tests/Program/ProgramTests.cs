@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -47,6 +46,34 @@ namespace GarneVik.Tests.Program
             Ui.Find<SpinEdit>(screen, "tb_Resolution_Ratio").Text = resolution;
             Ui.Find<CheckEdit>(screen, "check_Limit").EditValue = single;
             return screen;
+        }
+
+        /// <summary>
+        /// Converts on the Raman screen at 532 nm and returns the result shown.
+        /// </summary>
+        private string Raman(string value, string unit)
+        {
+            var screen = Ui.Screen<RamanBcBsTrans>(_main);
+            Ui.Find<LookUpEdit>(screen, "cmb_WaveLength_Ex").EditValue = "532";
+            Ui.Find<LookUpEdit>(screen, "cmb_OrgUnit").EditValue = unit;
+            Ui.Find<SpinEdit>(screen, "tb_OrgValue").Text = value;
+            Ui.Click(screen, "btn_Compute");
+            return Ui.Find<Label>(screen, "lb_ResValue").Text;
+        }
+
+        /// <summary>
+        /// Converts on the IR screen, into the first unit offered unless another is given, and
+        /// returns the result shown.
+        /// </summary>
+        private string Ir(string value, string from, string to = null)
+        {
+            var screen = Ui.Screen<HwBcBsTrans>(_main);
+            Ui.Find<LookUpEdit>(screen, "cmb_OrgUnit").EditValue = from;
+            if (to != null)
+                Ui.Find<LookUpEdit>(screen, "cmb_ResUnit").EditValue = to;
+            Ui.Find<SpinEdit>(screen, "tb_OrgValue").Text = value;
+            Ui.Click(screen, "btn_Compute");
+            return Ui.Find<Label>(screen, "lb_ResValue").Text;
         }
 
         [Fact]
@@ -101,7 +128,6 @@ namespace GarneVik.Tests.Program
         [Fact]
         public void LogScreenListsTheComputeScreensLogLines()
         {
-            Ui.Screen<RamanBcBsTrans>(_main);
             Ui.Find<LookUpEdit>(Ui.Screen<RamanBcBsTrans>(_main), "cmb_WaveLength_Ex").EditValue = "785";
 
             Assert.Contains("激发波长：785", Lines(Ui.Screen<Log>(_main)));
@@ -154,34 +180,20 @@ namespace GarneVik.Tests.Program
         [Fact]
         public void RamanConversionGivesTheShiftAndTheFormula()
         {
-            var screen = Ui.Screen<RamanBcBsTrans>(_main);
-            Ui.Find<LookUpEdit>(screen, "cmb_WaveLength_Ex").EditValue = "532";
-            Ui.Find<LookUpEdit>(screen, "cmb_OrgUnit").EditValue = "nm";
-            Ui.Find<SpinEdit>(screen, "tb_OrgValue").Text = "561";
-            Ui.Click(screen, "btn_Compute");
-
-            Assert.Equal("971.681", Ui.Find<Label>(screen, "lb_ResValue").Text);
-            Assert.Equal("1cm⁻¹ ≈ 0.032nm   1nm ≈ 31.617cm⁻¹", Ui.Find<Label>(screen, "lb_SolutionFormula").Text);
+            Assert.Equal("971.681", Raman("561", "nm"));
+            Assert.Equal("1cm⁻¹ ≈ 0.032nm   1nm ≈ 31.617cm⁻¹", Ui.Find<Label>(_main, "lb_SolutionFormula").Text);
         }
 
         [Fact]
         public void IrConversionTurnsNanometresIntoWavenumbers()
         {
-            var screen = Ui.Screen<HwBcBsTrans>(_main);
-            Ui.Find<LookUpEdit>(screen, "cmb_OrgUnit").EditValue = "nm";
-            Ui.Find<SpinEdit>(screen, "tb_OrgValue").Text = "500";
-            Ui.Click(screen, "btn_Compute");
-
-            Assert.Equal("20000", Ui.Find<Label>(screen, "lb_ResValue").Text);
+            Assert.Equal("20000", Ir("500", "nm"));
         }
 
         [Fact]
         public void ExportWritesTheParameterAndResultLines()
         {
-            var screen = Ui.Screen<HwBcBsTrans>(_main);
-            Ui.Find<LookUpEdit>(screen, "cmb_OrgUnit").EditValue = "µm";
-            Ui.Find<SpinEdit>(screen, "tb_OrgValue").Text = "2";
-            Ui.Click(screen, "btn_Compute");
+            Ir("2", "µm");
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
             string offered = null;
             Ui.Answer<Form>(dialog =>
@@ -191,7 +203,7 @@ namespace GarneVik.Tests.Program
                 fileName.Text = path;
                 Ui.All(dialog).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
             });
-            Ui.Click(screen, "btn_Export");
+            Ui.Click(Ui.Screen<HwBcBsTrans>(_main), "btn_Export");
 
             Assert.Equal("2µm_参数表.txt", offered);
             Assert.Equal(new[] { "输入参数：", "原始值：2µm", "", "计算结果：", "结果：5000cm⁻¹" }, File.ReadAllLines(path));
@@ -271,25 +283,10 @@ namespace GarneVik.Tests.Program
         [Fact]
         public void ConversionsFollowTheirUnitBranches()
         {
-            var raman = Ui.Screen<RamanBcBsTrans>(_main);
-            Ui.Find<LookUpEdit>(raman, "cmb_WaveLength_Ex").EditValue = "532";
-            Ui.Find<LookUpEdit>(raman, "cmb_OrgUnit").EditValue = "cm⁻¹";
-            Ui.Find<SpinEdit>(raman, "tb_OrgValue").Text = "1000";
-            Ui.Click(raman, "btn_Compute");
-            Assert.Equal("561.893", Ui.Find<Label>(raman, "lb_ResValue").Text);
-
-            var ir = Ui.Screen<HwBcBsTrans>(_main);
-            Func<string, string, string, string> convert = (value, from, to) =>
-            {
-                Ui.Find<LookUpEdit>(ir, "cmb_OrgUnit").EditValue = from;
-                Ui.Find<LookUpEdit>(ir, "cmb_ResUnit").EditValue = to;
-                Ui.Find<SpinEdit>(ir, "tb_OrgValue").Text = value;
-                Ui.Click(ir, "btn_Compute");
-                return Ui.Find<Label>(ir, "lb_ResValue").Text;
-            };
-            Assert.Equal("5000", convert("2", "µm", "cm⁻¹"));
-            Assert.Equal("5", convert("2000", "cm⁻¹", "µm"));
-            Assert.Equal("5000", convert("2000", "cm⁻¹", "nm"));
+            Assert.Equal("561.893", Raman("1000", "cm⁻¹"));
+            Assert.Equal("5000", Ir("2", "µm"));
+            Assert.Equal("5", Ir("2000", "cm⁻¹", "µm"));
+            Assert.Equal("5000", Ir("2000", "cm⁻¹", "nm"));
         }
     }
 }
