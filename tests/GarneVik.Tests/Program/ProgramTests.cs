@@ -158,6 +158,13 @@ namespace GarneVik.Tests.Program
             Assert.Equal(new object[] { "实际分辨率", "0.25~0.312", "0.5~0.625", "1~1.25" }, table.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(Color.Red, table.Rows[1].Cells[3].Style.ForeColor);
             Assert.NotEqual(Color.Red, table.Rows[1].Cells[2].Style.ForeColor);
+
+            // No standard slit reaches 0.01 nm: the chosen grating still shows, and every slit fails.
+            Ui.Find<SpinEdit>(screen, "tb_Resolution_Ratio").Text = "0.01";
+            Ui.Click(screen, "btn_Compute");
+            Assert.Equal("光栅线数：600线/mm (波长范围：400nm~500nm)", Ui.Find<Label>(screen, "lb_Grating").Text);
+            table = Ui.All(Ui.Find<GridControl>(screen, "grid_Slit")).OfType<DataGridView>().Single();
+            Assert.All(table.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Skip(1)), c => Assert.Equal(Color.Red, c.Style.ForeColor));
         }
 
         [Fact]

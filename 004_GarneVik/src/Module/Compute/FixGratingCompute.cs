@@ -367,8 +367,7 @@ namespace GarneVik.Module.Compute
             if (fixGratingComputeParam.IsLimit)
             {
                 var list = CacheKeyConstant.ListFlit.Where(w => w <= targetFlit).OrderByDescending(o => o).ToList();
-                if (list != null && list.Count > 0)
-                    fixGratingComputeResult.Grating = grating;
+                fixGratingComputeResult.Grating = grating;
                 fixGratingComputeResult.WaveLength_Start = (float)pnGratingMap.StartWavelength;
                 fixGratingComputeResult.WaveLength_End = (float)pnGratingMap.EndWavelength;
                 // A checked slit passes only if it is also a standard slit at or below the target;
