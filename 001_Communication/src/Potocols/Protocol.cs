@@ -98,7 +98,10 @@ namespace Communication.Potocols
             int totalLength = packLength + 2;//总长度
             if (data.Length < (offset + packLength + 2))
                 return Tuple.Create<int, RevData>(0, null);
-            bool isValid = __CheckRevData(data, indexLength);
+            // A length under four cannot hold its own two bytes, the command and the checksum, so
+            // the frame is dropped like one with a wrong checksum.
+            bool isValid = packLength >= ProtocolConstant.MIN_PACK_LENGTH - ProtocolConstant.HEAD_LENGTH
+                && __CheckRevData(data, indexLength);
             RevData packData = new RevData();//不同的包数据
             if (isValid)
             {

@@ -237,17 +237,17 @@ namespace Communication.Receive
         /// <returns></returns>
         public string Get16XToStr(RevData data)
         {
-            // Round-trips through hex text and decodes each byte separately, so multi-byte GB2312
-            // characters are split and do not decode as one character.
+            // Round-trips through hex text; the bytes are joined and decoded together, so a
+            // two-byte GB2312 character stays whole.
             var strtemp = ByteToChar(data);
             var strtempAry = strtemp.Split(' ');
             var chs = string.Empty;
             foreach (string item in strtempAry)
             {
-                chs += GetChsFromHex(item);
+                chs += item;
             }
 
-            return chs;
+            return GetChsFromHex(chs);
             
         }
 

@@ -46,6 +46,11 @@ namespace GarneVik.Tests.Communication
 
             Assert.Equal(ProtocolCmds.Byte_GetSN, Assert.Single(frames).bCommand);
             Assert.Empty(queue);
+
+            // A length field below four, as line noise gives, is consumed and not delivered.
+            queue = QueueOf(new byte[] { 0xAA, 0x55, 0x00, 0x01, 0x00, 0x00 });
+            Assert.Empty(_protocol.Unpack(queue));
+            Assert.Empty(queue);
         }
 
         [Fact]
@@ -56,6 +61,7 @@ namespace GarneVik.Tests.Communication
             Assert.Equal(true, parser.Parse(new RevData { bCommand = ProtocolCmds.Byte_SetDevInfo, lDatas = new byte[] { 0x00 } }));
             Assert.Equal(false, parser.Parse(new RevData { bCommand = ProtocolCmds.Byte_SetDateMF, lDatas = new byte[] { 0x01 } }));
             Assert.Equal("ATP", parser.Parse(new RevData { bCommand = ProtocolCmds.Byte_GetDevInfo, lDatas = Encoding.ASCII.GetBytes("ATP") }));
+            Assert.Equal("光谱仪", parser.Parse(new RevData { bCommand = ProtocolCmds.Byte_GetSN, lDatas = Encoding.GetEncoding("gb2312").GetBytes("光谱仪") }));
             Assert.Null(parser.Parse(new RevData { bCommand = 0x10, lDatas = new byte[] { 0x00 } }));
         }
 
