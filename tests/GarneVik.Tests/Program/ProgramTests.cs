@@ -128,9 +128,14 @@ namespace GarneVik.Tests.Program
         [Fact]
         public void LogScreenListsTheComputeScreensLogLines()
         {
+            // A Log screen that was closed no longer takes the lines.
+            var closed = Injector.Container.GetInstance<Log>();
+            var closedList = Ui.Find<ListView>(closed, "lv_Info");
+            closed.Dispose();
             Ui.Find<LookUpEdit>(Ui.Screen<RamanBcBsTrans>(_main), "cmb_WaveLength_Ex").EditValue = "785";
 
             Assert.Contains("激发波长：785", Lines(Ui.Screen<Log>(_main)));
+            Assert.Empty(closedList.Items);
         }
 
         [Fact]
@@ -167,21 +172,46 @@ namespace GarneVik.Tests.Program
             Assert.All(table.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Skip(1)), c => Assert.Equal(Color.Red, c.Style.ForeColor));
         }
 
+        private static void ChooseRotatingOption(decimal grating, decimal slit)
+        {
+            Ui.Answer<GratingSelect>(select =>
+            {
+                var view = (GridView)Ui.Find<GridControl>(select, "grid_Grating").MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, 100).First(i => view.GetRow(i) is GratingOption o && o.Grating == grating && o.Flit == slit);
+                Ui.Click(select, "btn_Confirm");
+            });
+        }
+
         [Fact]
         public void RotatingComputeShowsTheOptionChosenInGratingSelect()
         {
             var screen = Ui.Screen<RotateGratingCompute>(_main);
             Ui.Find<LookUpEdit>(screen, "cmb_Pn").EditValue = "ATP7330";
             Ui.Find<SpinEdit>(screen, "tb_Resolution_Ratio").Text = "0.5";
-            Ui.Answer<GratingSelect>(select =>
-            {
-                var view = (GridView)Ui.Find<GridControl>(select, "grid_Grating").MainView;
-                view.FocusedRowHandle = Enumerable.Range(0, 100).First(i => view.GetRow(i) is GratingOption o && o.Grating == 1200 && o.Flit == 100);
-                Ui.Click(select, "btn_Confirm");
-            });
+            ChooseRotatingOption(1200, 100);
             Ui.Click(screen, "btn_Compute");
 
             Assert.Equal(new[] { "光栅线数：1200线/mm  波长宽度：33nm", "推荐狭缝：100µm", "理论分辨率：0.278nm", "实际分辨率：0.334nm~0.417nm" }, Lines(screen));
+
+            // A grating with no width for the model shows none, not the previous one's.
+            var widths = CacheKeyConstant.listPnFocalGatingMap;
+            CacheKeyConstant.listPnFocalGatingMap = widths.Where(w => !(w.Pn == "ATP7330" && w.GratingLine == 1800)).ToList();
+            try
+            {
+                ChooseRotatingOption(1800, 100);
+                Ui.Click(screen, "btn_Compute");
+            }
+            finally
+            {
+                CacheKeyConstant.listPnFocalGatingMap = widths;
+            }
+            Assert.Equal("光栅线数：1800线/mm  波长宽度：0nm", Lines(screen)[0]);
+
+            // With no model chosen there is no option to offer.
+            Ui.Find<LookUpEdit>(screen, "cmb_Pn").EditValue = null;
+            var noModel = Ui.AnswerMessage();
+            Ui.Click(screen, "btn_Compute");
+            Assert.Equal(new[] { "没有满足分辨率要求的光栅和狭缝！" }, noModel);
         }
 
         [Fact]

@@ -137,9 +137,10 @@ namespace GarneVik.Common.Bootstrap
             {
                 CultureInfo ci = new CultureInfo("zh-CN");
                 Thread.CurrentThread.CurrentUICulture = ci;
-                // DefaultThreadCurrentCulture affects threads created after this point. The
-                // current thread's CurrentCulture is left unchanged.
+                // The defaults affect threads created after this point, so their texts follow the
+                // chosen language too. The current thread's CurrentCulture is left unchanged.
                 CultureInfo.DefaultThreadCurrentCulture = ci;
+                CultureInfo.DefaultThreadCurrentUICulture = ci;
             }
             else
             {
@@ -147,6 +148,7 @@ namespace GarneVik.Common.Bootstrap
                 CultureInfo ci = new CultureInfo("en");
                 Thread.CurrentThread.CurrentUICulture = ci;
                 CultureInfo.DefaultThreadCurrentCulture = ci;
+                CultureInfo.DefaultThreadCurrentUICulture = ci;
             }
         }
 

@@ -731,8 +731,10 @@ namespace GarneVik.Module.Compute
 
         private void pic_PN_DoubleClick(object sender, EventArgs e)
         {
-            string pnStr = cmb_Pn.EditValue.ToString();
+            string pnStr = cmb_Pn.EditValue?.ToString();
             var pnFocalMapping = CacheKeyConstant.listPnFocalMap.Find((f) => f.Pn == pnStr);
+            if (pnFocalMapping == null)
+                return;
             // The link is the configured URL head followed by the model's URL, and it is opened
             // through the shell.
             string fileFullPath = _userCfg.URLHead + pnFocalMapping.URL;
@@ -741,12 +743,14 @@ namespace GarneVik.Module.Compute
 
         private void cmb_Pn_EditValueChanged(object sender, EventArgs e)
         {
-            string pnStr = cmb_Pn.EditValue.ToString();
+            string pnStr = cmb_Pn.EditValue?.ToString();
             var pnFocalMapping = CacheKeyConstant.listPnFocalMap.Find((f) => f.Pn == pnStr);
-            string fileFullPath = CacheKeyConstant.Img_Dire + pnFocalMapping.ImgName;
+            string fileFullPath = CacheKeyConstant.Img_Dire + pnFocalMapping?.ImgName;
             // Clearing first means a model without an image shows none rather than the previous
-            // model's picture.
+            // model's picture; the previous image is disposed, which releases its file.
+            var oldImage = pic_PN.Image;
             pic_PN.Image = null;
+            oldImage?.Dispose();
             if (File.Exists(fileFullPath))
             {
                 pic_PN.Image = Image.FromFile(fileFullPath);

@@ -72,7 +72,7 @@ namespace GarneVik.Module.Compute
             {
                 // Wavelength in nm to wavenumber in cm⁻¹ is 10^7 / value; for example, 500 nm
                 // gives 20000 cm⁻¹. A zero input gives Infinity, not an exception, because the
-                // division is done in double.
+                // division is done in double; it is reported as an error below.
                 hwBcBsTransResult.ResValue = (float)(Math.Pow(10, 7) / hwBcBsTransParam.OrgValue);
             }
             else if (hwBcBsTransParam.OrgValueUnit == "µm")
@@ -98,6 +98,11 @@ namespace GarneVik.Module.Compute
                     // to cm⁻¹.
                     hwBcBsTransResult.ResValue = (float)(Math.Pow(10, 7) / hwBcBsTransParam.OrgValue);
                 }
+            }
+
+            if (float.IsInfinity(hwBcBsTransResult.ResValue))
+            {
+                tuResult = new Tuple<bool, string>(false, _localize.GetString("SYSTEM_EXCEPTION"));
             }
         
             return tuResult;

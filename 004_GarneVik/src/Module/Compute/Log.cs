@@ -35,7 +35,7 @@ namespace GarneVik.Module.Compute
 
         /// <summary>
         /// The handler is attached to a static event, so it fires for log writes from anywhere in
-        /// the application.
+        /// the application until the screen is disposed.
         /// </summary>
         public Log(IComputeService computeService, global::Common.Logger.ILogger logger, global::Common.Localize.ILocalize localize)
             : base(logger, localize)
@@ -439,6 +439,10 @@ namespace GarneVik.Module.Compute
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                EventExtention.OnWriteLog -= EventExtention_OnWriteLog;
             }
             base.Dispose(disposing);
         }

@@ -59,6 +59,14 @@ namespace GarneVik.Module.Compute
                 ramanBcBsTransResult.ResValue = (float)Math.Round(Math.Pow(10, 7) / (Math.Pow(10, 7) / ramanBcBsTransParam.WaveLength_Ex- ramanBcBsTransParam.OrgValue), 3);
             }
 
+            // No laser, a zero wavelength, or a shift that leaves no positive wavelength gives no
+            // real result, which is reported as an error.
+            if (float.IsInfinity(ramanBcBsTransResult.ResValue) || float.IsNaN(ramanBcBsTransResult.ResValue)
+                || (ramanBcBsTransParam.OrgValueUnit != "nm" && ramanBcBsTransResult.ResValue <= 0))
+            {
+                result = new Tuple<bool, string>(false, _localize.GetString("SYSTEM_EXCEPTION"));
+            }
+
             return result;
         }
     

@@ -78,13 +78,17 @@ namespace GarneVik.Module.Compute
             rotateGratingComputeResult.Resolution_Ratio_Real_End =
                 (float) Math.Round(gratingOption.ResolRatio * (decimal)1.5,3);
 
-            // When no entry matches this PN and grating line, WaveWidth is left unchanged in the
-            // result field.
+            // When no entry matches this PN and grating line, WaveWidth is 0, as on a first
+            // computation, and not the previous selection's width.
             var tmp = CacheKeyConstant.listPnFocalGatingMap.Find(f =>
                 f.Pn == rotateGratingComputeParam.PN && f.GratingLine == gratingOption.Grating);
             if (tmp != null)
             {
                 rotateGratingComputeResult.WaveWidth = (float) tmp.WaveWidth;
+            }
+            else
+            {
+                rotateGratingComputeResult.WaveWidth = 0;
             }
 
             return rst;
@@ -159,9 +163,11 @@ namespace GarneVik.Module.Compute
             var allGrat= CacheKeyConstant.listPnGratingMap.Select(s => s.GratingLine).Distinct().ToList();
             var flits=CacheKeyConstant.ListFlit;
             var pn=rotateGratingComputeParam.PN;
-            // The PN must have an entry in listPnFocalMap, because pnFocal is dereferenced inside
-            // the loop.
+            // Without a PN that has an entry in listPnFocalMap there is no focal distance, so no
+            // option is offered.
             var pnFocal=CacheKeyConstant.listPnFocalMap.Find(f=>f.Pn==pn);
+            if (pnFocal == null)
+                return options;
             var ratio= rotateGratingComputeParam.Resolution_Ratio;
             foreach (var gr in allGrat)
             {
@@ -202,9 +208,10 @@ namespace GarneVik.Module.Compute
         /// </summary>
         private void btn_Compute_Click(object sender, EventArgs e)
         {
-            // Only the list view is cleared here; listResData keeps the previous results until
-            // ShowResult runs again.
+            // The list view and the export lines are cleared together, so a run that offers no
+            // option or is cancelled leaves no earlier result to export.
             lv_Info.Items.Clear();
+            listResData.Clear();
 
             rotateGratingComputeParam.PN = cmb_Pn.EditValue?.ToString();
             rotateGratingComputeParam.Resolution_Ratio =  tb_Resolution_Ratio.EditValue.ToFloat();
@@ -284,13 +291,16 @@ namespace GarneVik.Module.Compute
         /// </summary>
         private void cmb_Pn_EditValueChanged(object sender, EventArgs e)
         {
-            // EditValue must be non-null and the PN must have an entry in listPnFocalMap.
-            var pn= cmb_Pn.EditValue.ToString();
+            // With no PN chosen, or one without an entry in listPnFocalMap, no picture is shown.
+            var pn= cmb_Pn.EditValue?.ToString();
             var pnFocalMapping = CacheKeyConstant.listPnFocalMap.Find(f => f.Pn == pn);
             // Img_Dire is concatenated without a separator, so it must end with one.
-            var imgPath = CacheKeyConstant.Img_Dire+ pnFocalMapping.ImgName;
-            // Cleared first, so a PN without an image file shows no picture from the previous PN.
+            var imgPath = CacheKeyConstant.Img_Dire+ pnFocalMapping?.ImgName;
+            // Cleared first, so a PN without an image file shows no picture from the previous PN;
+            // the previous image is disposed, which releases its file.
+            var oldImage = pic_PN.Image;
             pic_PN.Image = null;
+            oldImage?.Dispose();
             if (File.Exists(imgPath))
             {
                 // Image.FromFile keeps the file open for as long as the image exists.
@@ -300,8 +310,10 @@ namespace GarneVik.Module.Compute
 
         private void pic_PN_DoubleClick(object sender, EventArgs e)
         {
-            var pn = cmb_Pn.EditValue.ToString();
+            var pn = cmb_Pn.EditValue?.ToString();
             var pnFocalMapping = CacheKeyConstant.listPnFocalMap.Find(f => f.Pn == pn);
+            if (pnFocalMapping == null)
+                return;
             // The full link is URLHead followed by the PN's URL. Process.Start opens it through
             // the shell's default handler.
             var url = _userCfg.URLHead+pnFocalMapping.URL;
