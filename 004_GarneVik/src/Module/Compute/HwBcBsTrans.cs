@@ -157,6 +157,9 @@ namespace GarneVik.Module.Compute
 
             if (!tuResult.Item1)
             {
+                // A value that is not real is neither shown nor exported.
+                lb_ResValue.Text = "";
+                this.listResData.Clear();
                 XtraMessageBox.Show(tuResult.Item2);
             }
 

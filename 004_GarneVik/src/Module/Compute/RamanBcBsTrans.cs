@@ -111,6 +111,9 @@ namespace GarneVik.Module.Compute
 
             if (!result.Item1)
             {
+                // A value that is not real is neither shown nor exported.
+                lb_ResValue.Text = "";
+                listResData.Clear();
                 XtraMessageBox.Show(result.Item2);
             }
         }
