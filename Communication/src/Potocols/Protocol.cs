@@ -95,8 +95,8 @@ namespace Communication.Potocols
             ushort packLength = data.ReadU16(indexLength);
             // The length field counts from itself to the checksum, so the header's two bytes are
             // added for the full frame size.
-            int totalLength = packLength + 2;//总长度
-            if (data.Length < (offset + packLength + 2))
+            int totalLength = packLength + ProtocolConstant.HEAD_LENGTH;//总长度
+            if (data.Length < (offset + totalLength))
                 return Tuple.Create<int, RevData>(0, null);
             // A length under four cannot hold its own two bytes, the command and the checksum, so
             // the frame is dropped like one with a wrong checksum.
@@ -182,8 +182,8 @@ namespace Communication.Potocols
             int lastPos = byteArr.ReadPosition;
             byteArr.ReadPosition = position;
             // The last buffer byte is the checksum slot and is excluded from the sum.
-            int buffLenth = byteArr.Buffer.Length - 1;
-            for (int i = position; i < buffLenth; i++)
+            int buffLength = byteArr.Buffer.Length - 1;
+            for (int i = position; i < buffLength; i++)
             {
                 checkSum += byteArr.ReadU8();
                 checkSum &= 0xff;
@@ -212,9 +212,9 @@ namespace Communication.Potocols
             byteArr.Write(ProtocolConstant.HEAD_SECOND);
             // Length excludes the two header bytes; written high byte first, so it matches ReadU16
             // on receive.
-            byte[] packLenth = BitConverter.GetBytes(lengthAll - ProtocolConstant.HEAD_LENGTH);
-            byteArr.Write(packLenth[1]);
-            byteArr.Write(packLenth[0]);
+            byte[] packLength = BitConverter.GetBytes(lengthAll - ProtocolConstant.HEAD_LENGTH);
+            byteArr.Write(packLength[1]);
+            byteArr.Write(packLength[0]);
             byteArr.Write(cmd);
             foreach (var item in data)
             {
@@ -222,8 +222,8 @@ namespace Communication.Potocols
             }
 
             // Summed from offset 2, the length field, to match the receiver's check.
-            byte cheakSum = __GeCheckSum(byteArr, 2) ;
-            byteArr.Write(cheakSum);
+            byte checkSum = __GeCheckSum(byteArr, ProtocolConstant.LENGTH_OFFSET);
+            byteArr.Write(checkSum);
             return byteArr.Buffer;
         }
         #endregion
