@@ -32,10 +32,10 @@ namespace Services.Configuration
         {
             if (section != "UserCfg") throw new ArgumentException("section is invalid");
 
-            PropertyInfo moth = _userCfg.GetType().GetProperty(key);
+            PropertyInfo property = _userCfg.GetType().GetProperty(key);
             // The in-memory value is set before the file is loaded. If loading or saving fails,
             // memory and file disagree.
-            moth.SetValue(this._userCfg, value, null);
+            property.SetValue(this._userCfg, value, null);
 
             var cfg = SharpConfig.Configuration.LoadFromFile(_userCfg.CfgFilePath);
             // Only int, string, bool and enum values reach the file. Other types update memory but

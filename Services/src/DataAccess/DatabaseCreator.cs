@@ -48,13 +48,13 @@ namespace Services.DataAccess
         /// </summary>
         private bool IsDbExist()
         {
-            var dbPaht = Path.Combine(_userCfg.DatabasePath, _userCfg.DatabaseName);
-            var isExit = true;
-            if (!File.Exists(dbPaht))
+            var dbPath = Path.Combine(_userCfg.DatabasePath, _userCfg.DatabaseName);
+            var isExist = true;
+            if (!File.Exists(dbPath))
             {
-                isExit = NewDbFile(dbPaht);
-            };
-            return isExit;
+                isExist = NewDbFile(dbPath);
+            }
+            return isExist;
         }
 
         /// <summary>
@@ -65,13 +65,13 @@ namespace Services.DataAccess
         public bool CreateRecordDb()
         {
             if (!IsDbExist()) return false;
-            bool flag = false;
+            bool isCreated = false;
             using (var ctx = _contextFactory.CreateDbContext())
             {
-                flag = ctx.CreateTable();
+                isCreated = ctx.CreateTable();
             }
             _dataInitializer.DataInitialize();
-            return flag;
+            return isCreated;
         }
     }
 
