@@ -117,7 +117,7 @@ namespace GarneVik.Module.Compute
             // Cleared first, so the export holds only the latest result.
             this.listResData.Clear();
             lb_ResValue.Text = hwBcBsTransResult.ResValue.ToString();
-            string strItem = "" + Model.Constant.CacheKeyConstant.SYSTEM_INFO_18 + "：" + hwBcBsTransResult.ResValue + "" + hwBcBsTransParam.ResValueUnit;
+            string strItem = CacheKeyConstant.SYSTEM_INFO_18 + "：" + hwBcBsTransResult.ResValue + hwBcBsTransParam.ResValueUnit;
             this.listResData.Add(strItem);
         }
 
@@ -127,7 +127,7 @@ namespace GarneVik.Module.Compute
         private void AddParamListStr()
         {
             this.listParamData.Clear();
-            string strItem = "" +Model.Constant.CacheKeyConstant.SYSTEM_INFO_19 + "：" + hwBcBsTransParam.OrgValue + hwBcBsTransParam.OrgValueUnit;
+            string strItem = CacheKeyConstant.SYSTEM_INFO_19 + "：" + hwBcBsTransParam.OrgValue + hwBcBsTransParam.OrgValueUnit;
             this.listParamData.Add(strItem);
         }
 
@@ -177,10 +177,10 @@ namespace GarneVik.Module.Compute
             // value.
             AddParamListStr();
             List<string> listStr = new List<string>();
-            listStr.Add(Model.Constant.CacheKeyConstant.SYSTEM_INFO_14 + "：");
+            listStr.Add(CacheKeyConstant.SYSTEM_INFO_14 + "：");
             listStr.AddRange(listParamData);
             listStr.Add("");
-            listStr.Add(Model.Constant.CacheKeyConstant.SYSTEM_INFO_15 + "：");
+            listStr.Add(CacheKeyConstant.SYSTEM_INFO_15 + "：");
             // listResData is filled only by ShowResult, so this section stays empty until Compute
             // has run.
             listStr.AddRange(listResData);
@@ -202,12 +202,10 @@ namespace GarneVik.Module.Compute
         /// <param name="e"></param>
         private void btn_Compute_Paint(object sender, PaintEventArgs e)
         {
-            Color btnbackColor;
-            Color btnbordbackColor;
-            btnbackColor = System.Drawing.Color.FromArgb(100, 149, 237);
-            btnbordbackColor = System.Drawing.Color.FromArgb(30, 144, 255);
-            e.Graphics.DrawColor(e.ClipRectangle, false, btnbackColor, btnbordbackColor);
-            e.Graphics.DrawButtonString((Model.Constant.CacheKeyConstant.SYSTEM_INFO_16) ?? "", e.ClipRectangle);
+            Color btnBackColor = Color.FromArgb(100, 149, 237);
+            Color btnBorderColor = Color.FromArgb(30, 144, 255);
+            e.Graphics.DrawColor(e.ClipRectangle, false, btnBackColor, btnBorderColor);
+            e.Graphics.DrawButtonString(CacheKeyConstant.SYSTEM_INFO_16 ?? "", e.ClipRectangle);
         }
 
         #endregion

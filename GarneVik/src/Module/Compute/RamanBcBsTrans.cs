@@ -99,10 +99,10 @@ namespace GarneVik.Module.Compute
         }
         private void btn_Compute_Click(object sender, EventArgs e)
         {
-            ramanBcBsTransParam.WaveLength_Ex = ((BaseEdit)cmb_WaveLength_Ex).EditValue.ToFloat();
-            ramanBcBsTransParam.OrgValue = ((BaseEdit)tb_OrgValue).EditValue.ToFloat();
-            ramanBcBsTransParam.OrgValueUnit = ((BaseEdit)cmb_OrgUnit).EditValue.ToString();
-            ramanBcBsTransParam.ResValueUnit = ((BaseEdit)cmb_ResUnit).EditValue.ToString();
+            ramanBcBsTransParam.WaveLength_Ex = cmb_WaveLength_Ex.EditValue.ToFloat();
+            ramanBcBsTransParam.OrgValue = tb_OrgValue.EditValue.ToFloat();
+            ramanBcBsTransParam.OrgValueUnit = cmb_OrgUnit.EditValue.ToString();
+            ramanBcBsTransParam.ResValueUnit = cmb_ResUnit.EditValue.ToString();
 
             Tuple<bool, string> result = ComputeResult();
 
@@ -130,10 +130,10 @@ namespace GarneVik.Module.Compute
             outputData.Add(CacheKeyConstant.SYSTEM_INFO_15 + "：");
             outputData.AddRange(listResData);
 
-            string writeFileNameWithExtention = $@"{ramanBcBsTransParam.WaveLength_Ex}-{ramanBcBsTransParam.OrgValue}{ramanBcBsTransParam.OrgValueUnit}"+ "_参数表";
+            string fileName = $"{ramanBcBsTransParam.WaveLength_Ex}-{ramanBcBsTransParam.OrgValue}{ramanBcBsTransParam.OrgValueUnit}_参数表";
 
 
-            ExportExtention.Export_Data(outputData, writeFileNameWithExtention);
+            ExportExtention.Export_Data(outputData, fileName);
         }
 
         private void btn_Compute_Paint(object sender, PaintEventArgs e)
@@ -147,7 +147,7 @@ namespace GarneVik.Module.Compute
 
         private void cmb_WaveLength_Ex_EditValueChanged(object sender, EventArgs e)
         {
-            float laser = ((BaseEdit)cmb_WaveLength_Ex).EditValue.ToFloat();
+            float laser = cmb_WaveLength_Ex.EditValue.ToFloat();
             int bc = 1000;
 
             LogData($@"激发波长：{laser}");
@@ -174,7 +174,7 @@ namespace GarneVik.Module.Compute
 
             LogData($@"bs_1000：{bs_1000} bs_1001：{bs_1001} 相差：{bs_diff} ");
 
-            string formula = $@"1cm{"⁻"}{"¹"} ≈ {bc_diff}nm   1nm ≈ {bs_diff}cm{"⁻"}{"¹"}";
+            string formula = $"1cm⁻¹ ≈ {bc_diff}nm   1nm ≈ {bs_diff}cm⁻¹";
 
             // Export reads the formula from here, so it matches the last selected laser.
             ramanBcBsTransParam.Formula = formula;
@@ -184,7 +184,7 @@ namespace GarneVik.Module.Compute
         private void cmb_OrgUnit_EditValueChanged(object sender, EventArgs e)
         {
             // The result unit choices depend on the original unit.
-            cmb_ResUnit.BindUnitRm(((BaseEdit)cmb_OrgUnit).EditValue.ToString());
+            cmb_ResUnit.BindUnitRm(cmb_OrgUnit.EditValue.ToString());
 
         }
         private void tb_OrgValue_KeyUp(object sender, KeyEventArgs e)
@@ -192,7 +192,7 @@ namespace GarneVik.Module.Compute
             // Enter in the value box runs the same compute as the button.
             if (e.KeyCode == Keys.Return)
             {
-                ((BaseButton)btn_Compute).PerformClick();
+                btn_Compute.PerformClick();
             }
         }
     }
