@@ -85,7 +85,7 @@ namespace GarneVik.Module.Compute
             ChangeLimit();
             if (check_Limit.EditValue.Equals(true))
             {
-                ComputeSignel();
+                ComputeSingle();
             }
             else
             {
@@ -106,7 +106,7 @@ namespace GarneVik.Module.Compute
             (bool flag, string errorMSG, int resultFlag) = ComputeResult();
             if (flag)
             {
-                ShowMutilResult(fixGratingComputeResult);
+                ShowMultiResult(fixGratingComputeResult);
             }
             else
             {
@@ -182,7 +182,7 @@ namespace GarneVik.Module.Compute
             }
         }
 
-        private void ComputeSignel()
+        private void ComputeSingle()
         {
             SetParam();
             lv_Info.Items.Clear();
@@ -255,7 +255,7 @@ namespace GarneVik.Module.Compute
             float grating = 0f;
             PnGratingMappingView pnGratingMap = null;
             List<PnGratingMappingView> pnGratingMapList = new List<PnGratingMappingView>();
-            var listtPnFocalGatingMap = CacheKeyConstant.listPnFocalGatingMap;
+            var listPnFocalGatingMap = CacheKeyConstant.listPnFocalGatingMap;
             var listPnFocalMap = CacheKeyConstant.listPnFocalMap;
             var listPnGratingMap = CacheKeyConstant.listPnGratingMap;
             decimal wle = (decimal)fixGratingComputeParam.WaveLength_End;
@@ -268,12 +268,12 @@ namespace GarneVik.Module.Compute
             // candidate's range is rebuilt as the requested start plus the row's WaveWidth, not
             // taken from the catalogue.
             var query = from pfm in listPnFocalMap
-                        join pfgm in listtPnFocalGatingMap on pfm.Pn equals pfgm.Pn
+                        join pfgm in listPnFocalGatingMap on pfm.Pn equals pfgm.Pn
                         where pfm.StartWavelength <= wls && pfm.EndWavelength >= wle && pfm.Pn == pn && listPnGratingMap.Exists(e => e.StartWavelength_Normal <= wls && e.EndWavelength_Normal >= wle && e.GratingLine == pfgm.GratingLine)
                         select new PnGratingMappingView()
                         {
-                            StartWavelength = (decimal)fixGratingComputeParam.WaveLength_Start,
-                            EndWavelength = (decimal)fixGratingComputeParam.WaveLength_Start + pfgm.WaveWidth,
+                            StartWavelength = wls,
+                            EndWavelength = wls + pfgm.WaveWidth,
                             ID = pfgm.ID,
                             GratingLine = pfgm.GratingLine,
                             Pn = pfm.Pn,
@@ -330,7 +330,7 @@ namespace GarneVik.Module.Compute
                     // Cancelling the choice dialog aborts the whole computation with flag 1.
                     fixGratingComputeResult.ResultFlag = 1;
                     fixGratingComputeResult.ResultMsg = CacheKeyConstant.EXCEPTION_INFO_2 ?? "";
-                    return Tuple.Create<bool, string, int>(false, CacheKeyConstant.EXCEPTION_INFO_2 ?? "", 1);
+                    return Tuple.Create(false, CacheKeyConstant.EXCEPTION_INFO_2 ?? "", 1);
                 }
             }
             else if (pnGratingMapList.Count == 1)
@@ -342,9 +342,8 @@ namespace GarneVik.Module.Compute
             {
                 // No candidate grating covers the requested range at any width.
                 fixGratingComputeResult.ResultFlag = 1;
-                string msg = _localize.GetString("SYSTEM_EXCEPTION");
                 fixGratingComputeResult.ResultMsg = CacheKeyConstant.EXCEPTION_INFO_3 ?? "";
-                return Tuple.Create<bool, string, int>(false, CacheKeyConstant.EXCEPTION_INFO_3 ?? "", 1);
+                return Tuple.Create(false, CacheKeyConstant.EXCEPTION_INFO_3 ?? "", 1);
             }
 
             LogData(String.Format("选择的光栅线数：{0} 起始波长：{1} 终止波长：{2} ", grating, pnGratingMap.StartWavelength, pnGratingMap.EndWavelength));
@@ -361,7 +360,6 @@ namespace GarneVik.Module.Compute
             // the wanted resolution, up to this rounding.
             double targetFlit = Math.Round(fixGratingComputeParam.Resolution_Ratio * Math.Pow(10, -3) * focalDistance * grating, 3);
 
-            float sugFlit = 0f;
             LogData(String.Format("求出 目标狭缝 {0}", targetFlit));
 
             if (fixGratingComputeParam.IsLimit)
@@ -373,11 +371,10 @@ namespace GarneVik.Module.Compute
                 // A checked slit passes only if it is also a standard slit at or below the target;
                 // the grid paints failing slits red.
                 var newlist = list.Intersect(fixGratingComputeParam.SlitList).ToList();
-                foreach (float sugFlit2 in fixGratingComputeParam.SlitList)
+                foreach (float sugFlit in fixGratingComputeParam.SlitList)
                 {
-                    float resolutionRatio = 0f;
                     //计算理论波长
-                    resolutionRatio = (float)(Math.Pow(10, 3) * sugFlit2 / (grating * focalDistance));
+                    float resolutionRatio = (float)(Math.Pow(10, 3) * sugFlit / (grating * focalDistance));
                     LogData(String.Format("分辨率理论值 {0}", resolutionRatio));
                     float resolutionRatio_Start = 0f;
                     float resolutionRatio_End = 0f;
@@ -385,9 +382,9 @@ namespace GarneVik.Module.Compute
                     // model and slit, each rounded to 3 decimals. If no coefficient row matches,
                     // both ends stay 0. The slit is matched by exact decimal equality after the
                     // float is converted.
-                    if (CacheKeyConstant.listpnSlitCoeffMapping.Exists(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit2))
+                    if (CacheKeyConstant.listpnSlitCoeffMapping.Exists(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit))
                     {
-                        var pnSlitCoeffMapping = CacheKeyConstant.listpnSlitCoeffMapping.Find(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit2);
+                        var pnSlitCoeffMapping = CacheKeyConstant.listpnSlitCoeffMapping.Find(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit);
                         float minCoeff = (float)pnSlitCoeffMapping.MinCoeff;
                         float maxCoeff = (float)pnSlitCoeffMapping.MaxCoeff;
                         resolutionRatio_Start = (float)Math.Round(resolutionRatio * minCoeff, 3);
@@ -397,11 +394,11 @@ namespace GarneVik.Module.Compute
                     LogData(String.Format("实际分辨率估算  {0} {1}", resolutionRatio_Start, resolutionRatio_End));
 
                     var item = new SlitResolutionMapping();
-                    item.Slit_Suggest = sugFlit2;
+                    item.Slit_Suggest = sugFlit;
                     item.Resolution_Ratio_Theory = (float)Math.Round(resolutionRatio, 3);
                     item.Resolution_Ratio_Real_Start = resolutionRatio_Start;
                     item.Resolution_Ratio_Real_End = resolutionRatio_End;
-                    item.IsPass = newlist.Contains(sugFlit2);
+                    item.IsPass = newlist.Contains(sugFlit);
                     fixGratingComputeResult.ListSlitResolutionMapping.Add(item);
                 }
             }
@@ -412,19 +409,16 @@ namespace GarneVik.Module.Compute
                 var list = CacheKeyConstant.ListFlit.Where(w => w <= targetFlit).OrderByDescending(o => o).ToList();
                 if (list != null && list.Count > 0)
                 {
-                    float sugFlit2 = list[0];
-                    sugFlit = sugFlit2;
-                    LogData(String.Format("推荐狭缝 {0}", sugFlit2));
-                    float resolutionRatio = 0f;
-
+                    float sugFlit = list[0];
+                    LogData(String.Format("推荐狭缝 {0}", sugFlit));
                     //计算理论波长
-                    resolutionRatio = (float)(Math.Pow(10, 3) * sugFlit2 / (grating * focalDistance));
+                    float resolutionRatio = (float)(Math.Pow(10, 3) * sugFlit / (grating * focalDistance));
                     LogData(String.Format("分辨率理论值 {0}", resolutionRatio));
                     float resolutionRatio_Start = 0f;
                     float resolutionRatio_End = 0f;
-                    if (CacheKeyConstant.listpnSlitCoeffMapping.Exists(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit2))
+                    if (CacheKeyConstant.listpnSlitCoeffMapping.Exists(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit))
                     {
-                        var pnSlitCoeffMapping = CacheKeyConstant.listpnSlitCoeffMapping.Find(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit2);
+                        var pnSlitCoeffMapping = CacheKeyConstant.listpnSlitCoeffMapping.Find(w => w.Pn == fixGratingComputeParam.PN && w.Slit == (decimal)sugFlit);
                         float minCoeff = (float)pnSlitCoeffMapping.MinCoeff;
                         float maxCoeff = (float)pnSlitCoeffMapping.MaxCoeff;
                         resolutionRatio_Start = (float)Math.Round(resolutionRatio * minCoeff, 3);
@@ -436,7 +430,7 @@ namespace GarneVik.Module.Compute
                     var item = new SlitResolutionMapping();
                     fixGratingComputeResult.WaveLength_Start = (float)pnGratingMap.StartWavelength;
                     fixGratingComputeResult.WaveLength_End = (float)pnGratingMap.EndWavelength;
-                    item.Slit_Suggest = sugFlit2;
+                    item.Slit_Suggest = sugFlit;
                     item.Resolution_Ratio_Theory = (float)Math.Round(resolutionRatio, 3);
                     item.Resolution_Ratio_Real_Start = resolutionRatio_Start;
                     item.Resolution_Ratio_Real_End = resolutionRatio_End;
@@ -445,14 +439,14 @@ namespace GarneVik.Module.Compute
                 else
                 {
                     fixGratingComputeResult.ResultFlag = 3;
-                    return Tuple.Create<bool, string, int>(false, CacheKeyConstant.EXCEPTION_INFO_4 ?? "", 3);
+                    return Tuple.Create(false, CacheKeyConstant.EXCEPTION_INFO_4 ?? "", 3);
                 }
             }
 
             return defaultResult;
         }
 
-        private void ShowMutilResult(FixGratingComputeResult fixGratingComputeResult)
+        private void ShowMultiResult(FixGratingComputeResult fixGratingComputeResult)
         {
             if (fixGratingComputeResult.ResultFlag == 3)
             {
@@ -465,43 +459,34 @@ namespace GarneVik.Module.Compute
                 // Results are sorted by slit ascending so the grid columns run from the smallest
                 // slit to the largest.
                 var list = fixGratingComputeResult.ListSlitResolutionMapping.OrderBy(o => o.Slit_Suggest).ToList();
-                float? slitSuggest = null;
-                float? resolutionRatioTheory = null;
-                float? resolutionRatioRealStart = null;
-                float? resolutionRatioRealEnd = null;
                 if (list.Count > 0)
                 {
                     foreach (SlitResolutionMapping item in list)
                     {
-                        slitSuggest = item.Slit_Suggest;
-                        resolutionRatioTheory = item.Resolution_Ratio_Theory;
-                        resolutionRatioRealStart = item.Resolution_Ratio_Real_Start;
-                        resolutionRatioRealEnd = item.Resolution_Ratio_Real_End;
-
-                        str = String.Format("{0}：{1}{2}m", CacheKeyConstant.SYSTEM_INFO_4, slitSuggest, "µ");
+                        str = String.Format("{0}：{1}µm", CacheKeyConstant.SYSTEM_INFO_4, item.Slit_Suggest);
                         listResData.Add(str);
-                        str = String.Format("{0}：{1}nm", CacheKeyConstant.SYSTEM_INFO_5, resolutionRatioTheory);
+                        str = String.Format("{0}：{1}nm", CacheKeyConstant.SYSTEM_INFO_5, item.Resolution_Ratio_Theory);
                         listResData.Add(str);
-                        str = String.Format("{0}：{1}nm~{2}nm", CacheKeyConstant.SYSTEM_INFO_6, resolutionRatioRealStart, resolutionRatioRealEnd);
+                        str = String.Format("{0}：{1}nm~{2}nm", CacheKeyConstant.SYSTEM_INFO_6, item.Resolution_Ratio_Real_Start, item.Resolution_Ratio_Real_End);
                         lv_Info.AddItem(Color.Black, str, true);
                         listResData.Add(str);
                     }
 
-                    GenereGridTable(list);
+                    GenerateGridTable(list);
                 }
             }
         }
 
-        DevExpress.XtraGrid.Columns.GridColumn CreateGridColumn(string filedName, string caption)
+        GridColumn CreateGridColumn(string fieldName, string caption)
         {
-            DevExpress.XtraGrid.Columns.GridColumn col = new DevExpress.XtraGrid.Columns.GridColumn()
+            GridColumn col = new GridColumn()
             {
-                FieldName = filedName,
+                FieldName = fieldName,
                 Caption = caption
             };
             col.OptionsColumn.AllowEdit = false;
             col.OptionsColumn.AllowFocus = false;
-            col.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
+            col.OptionsColumn.AllowSort = DefaultBoolean.True;
             col.OptionsFilter.AllowAutoFilter = false;
             col.OptionsFilter.AllowFilter = false;
 
@@ -510,8 +495,8 @@ namespace GarneVik.Module.Compute
             col.AppearanceHeader.Options.UseTextOptions = true;
             col.AppearanceCell.Options.UseTextOptions = true;
 
-            col.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            col.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            col.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+            col.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
 
             view_Slit.Columns.Add(col);
             return col;
@@ -520,14 +505,14 @@ namespace GarneVik.Module.Compute
         /// <summary>
         /// 生成表格
         /// </summary>
-        private void GenereGridTable(List<SlitResolutionMapping> listSlitMap)
+        private void GenerateGridTable(List<SlitResolutionMapping> listSlitMap)
         {
             view_Slit.Columns.Clear();
-            string tempfielName;
+            string fieldName;
             string caption;
-            tempfielName = "Info";
+            fieldName = "Info";
             caption = CacheKeyConstant.SYSTEM_INFO_7 ?? "";
-            var colTemp = CreateGridColumn(tempfielName, caption);
+            var colTemp = CreateGridColumn(fieldName, caption);
             colTemp.VisibleIndex = 0;
             colTemp.Width = 150;
             DataTable dt = new DataTable();
@@ -539,12 +524,12 @@ namespace GarneVik.Module.Compute
                 // The column name "Slit_" plus the default float text must match the name built in
                 // view_Slit_RowCellStyle, or the red marking misses. Two equal slit values would
                 // give a duplicate DataColumn name.
-                tempfielName = String.Format("Slit_{0}", item.Slit_Suggest);
-                caption = String.Format("{0}{1}m", item.Slit_Suggest, "µ");
-                var colTemp2 = CreateGridColumn(tempfielName, caption);
+                fieldName = String.Format("Slit_{0}", item.Slit_Suggest);
+                caption = String.Format("{0}µm", item.Slit_Suggest);
+                var colTemp2 = CreateGridColumn(fieldName, caption);
                 colTemp2.VisibleIndex = index;
                 index++;
-                var dc = new DataColumn(tempfielName);
+                var dc = new DataColumn(fieldName);
                 dt.Columns.Add(dc);
             }
 
@@ -555,18 +540,16 @@ namespace GarneVik.Module.Compute
             dt.Rows.Add(dr);
             foreach (var item in listSlitMap)
             {
-                tempfielName = String.Format("Slit_{0}", item.Slit_Suggest);
-                dr[tempfielName] = item.Resolution_Ratio_Theory;
+                fieldName = String.Format("Slit_{0}", item.Slit_Suggest);
+                dr[fieldName] = item.Resolution_Ratio_Theory;
             }
             dr = dt.NewRow();
             dr["Info"] = (CacheKeyConstant.SYSTEM_INFO_6 ?? "");
             dt.Rows.Add(dr);
             foreach (var item in listSlitMap)
             {
-                tempfielName = String.Format("Slit_{0}", item.Slit_Suggest);
-                float resolutionRatio_Start = item.Resolution_Ratio_Real_Start;
-                float resolutionRatio_End = item.Resolution_Ratio_Real_End;
-                dr[tempfielName] = String.Format("{0}~{1}", resolutionRatio_Start, resolutionRatio_End);
+                fieldName = String.Format("Slit_{0}", item.Slit_Suggest);
+                dr[fieldName] = String.Format("{0}~{1}", item.Resolution_Ratio_Real_Start, item.Resolution_Ratio_Real_End);
             }
 
             grid_Slit.DataSource = dt;
@@ -586,29 +569,20 @@ namespace GarneVik.Module.Compute
                 listResData.Add(str);
 
                 var list = fixGratingComputeResult.ListSlitResolutionMapping;
-                float? slitSuggest = null;
-                float? resolutionRatioTheory = null;
-                float? resolutionRatioRealStart = null;
-                float? resolutionRatioRealEnd = null;
                 if (list.Count > 0)
                 {
                     foreach (SlitResolutionMapping item in list)
                     {
-                        slitSuggest = item.Slit_Suggest;
-                        resolutionRatioTheory = item.Resolution_Ratio_Theory;
-                        resolutionRatioRealStart = item.Resolution_Ratio_Real_Start;
-                        resolutionRatioRealEnd = item.Resolution_Ratio_Real_End;
-
-                        str = String.Format("{0}：{1}{2}m", CacheKeyConstant.SYSTEM_INFO_4, slitSuggest, "µ");
+                        str = String.Format("{0}：{1}µm", CacheKeyConstant.SYSTEM_INFO_4, item.Slit_Suggest);
                         lv_Info.AddItem(Color.Black, str, true);
                         lv_Info.AddItem(Color.Black, "", false);
                         listResData.Add(str);
-                        str = String.Format("{0}：{1}nm", CacheKeyConstant.SYSTEM_INFO_5, resolutionRatioTheory);
+                        str = String.Format("{0}：{1}nm", CacheKeyConstant.SYSTEM_INFO_5, item.Resolution_Ratio_Theory);
                         lv_Info.AddItem(Color.Black, str, false);
                         lv_Info.AddItem(Color.Black, "", false);
                         listResData.Add(str);
 
-                        str = String.Format("{0}：{1}nm~{2}nm", CacheKeyConstant.SYSTEM_INFO_6, resolutionRatioRealStart, resolutionRatioRealEnd);
+                        str = String.Format("{0}：{1}nm~{2}nm", CacheKeyConstant.SYSTEM_INFO_6, item.Resolution_Ratio_Real_Start, item.Resolution_Ratio_Real_End);
                         lv_Info.AddItem(Color.Black, str, true);
                         listResData.Add(str);
                     }
@@ -630,7 +604,7 @@ namespace GarneVik.Module.Compute
             listParamData.Add(str);
             if (fixGratingComputeParam.IsLimit)
             {
-                str = CacheKeyConstant.SYSTEM_INFO_12 + "：" + String.Join(",", fixGratingComputeParam.SlitList.Select(s => String.Format("{0}{1}m", s, "µ")).ToArray());
+                str = CacheKeyConstant.SYSTEM_INFO_12 + "：" + String.Join(",", fixGratingComputeParam.SlitList.Select(s => String.Format("{0}µm", s)).ToArray());
                 listParamData.Add(str);
             }
 
@@ -681,15 +655,13 @@ namespace GarneVik.Module.Compute
             }
         }
 
-        private void view_Slit_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        private void view_Slit_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
         {
             if (e.Info.IsRowIndicator)
             {
                 // Negative handles are not data rows; data rows are numbered from 1.
                 if (e.RowHandle < 0) return;
-                {
-                    e.Info.DisplayText = (e.RowHandle + 1).ToString();
-                }
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
             }
         }
 
