@@ -74,17 +74,17 @@ namespace GarneVik.Module.Compute
             // rounded to 3 decimals. For ResolRatio 0.5 this gives 0.6 to 0.75.
             rotateGratingComputeResult.Resolution_Ratio_Theory =(float)Math.Round(gratingOption.ResolRatio,3);
             rotateGratingComputeResult.Resolution_Ratio_Real_Start =
-                (float) Math.Round(gratingOption.ResolRatio * (decimal) 1.2,3);
+                (float) Math.Round(gratingOption.ResolRatio * 1.2m,3);
             rotateGratingComputeResult.Resolution_Ratio_Real_End =
-                (float) Math.Round(gratingOption.ResolRatio * (decimal)1.5,3);
+                (float) Math.Round(gratingOption.ResolRatio * 1.5m,3);
 
             // When no entry matches this PN and grating line, WaveWidth is 0, as on a first
             // computation, and not the previous selection's width.
-            var tmp = CacheKeyConstant.listPnFocalGatingMap.Find(f =>
+            var focalGating = CacheKeyConstant.listPnFocalGatingMap.Find(f =>
                 f.Pn == rotateGratingComputeParam.PN && f.GratingLine == gratingOption.Grating);
-            if (tmp != null)
+            if (focalGating != null)
             {
-                rotateGratingComputeResult.WaveWidth = (float) tmp.WaveWidth;
+                rotateGratingComputeResult.WaveWidth = (float) focalGating.WaveWidth;
             }
             else
             {
@@ -116,9 +116,7 @@ namespace GarneVik.Module.Compute
             lv_Info.AddItem(Color.Black, "");
             listResData.Add(str);
 
-            // The unit is built as "µ" plus "m", so the line ends in "µm".
-            str = string.Format("{0}：{1}{2}m", CacheKeyConstant.SYSTEM_INFO_4, rotateGratingComputeResult.Slit_Suggest,
-                "µ");
+            str = string.Format("{0}：{1}µm", CacheKeyConstant.SYSTEM_INFO_4, rotateGratingComputeResult.Slit_Suggest);
             lv_Info.AddItem(Color.Black, str, true);
             lv_Info.AddItem(Color.Black, "");
             listResData.Add(str);
@@ -271,9 +269,9 @@ namespace GarneVik.Module.Compute
 
         private void btn_Compute_Paint(object sender, PaintEventArgs e)
         {
-            Color c1 = Color.FromArgb(100, 149, 237);
-            Color c2 = Color.FromArgb(30, 144, 255);
-            e.Graphics.DrawColor(e.ClipRectangle, false, c1, c2);
+            Color btnBackColor = Color.FromArgb(100, 149, 237);
+            Color btnBorderColor = Color.FromArgb(30, 144, 255);
+            e.Graphics.DrawColor(e.ClipRectangle, false, btnBackColor, btnBorderColor);
             e.Graphics.DrawButtonString(CacheKeyConstant.SYSTEM_INFO_16 ?? "", e.ClipRectangle);
         }
 
