@@ -63,8 +63,8 @@ namespace GarneVik.Module.Compute
         private void ImportExcel()
         {
             // BaseDirectory ends with a separator, so plain concatenation forms the path.
-            string BaseDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
-            string excelPath = BaseDirectory + @"Resource\excel\data.xlsx";
+            string baseDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+            string excelPath = baseDirectory + @"Resource\excel\data.xlsx";
             var ds = ExcelUtility.Import.ToDataSet(excelPath);
             //光谱仪数据基本配置
             List<PnGratingMapping> pnGratingMappingList = new List<PnGratingMapping>();
@@ -136,7 +136,7 @@ namespace GarneVik.Module.Compute
             {
                 string pn = dr["光谱仪型号"].ToString().Trim();
                 // The match is exact and case-sensitive after trimming.
-                if ("ATP2400".Equals(pn.Trim()))
+                if ("ATP2400".Equals(pn))
                 {
                     //先单独使用excel公式计算ATP2400光栅的数据预先插入
                     foreach (string line in gratingLineList)
@@ -180,14 +180,13 @@ namespace GarneVik.Module.Compute
             }
             //组装光谱仪型号字典数据
             List<SYS_DIC> dicList = new List<SYS_DIC>();
-            List<PnFocalMapping> pnFocalMList = pnFocalMappingList.ToList();
             // One model dictionary entry is added per focal-mapping row under parent "0001", with
             // the grating type kept in Remark. A model listed twice gets two entries.
-            for (int i = 0; i < pnFocalMList.Count; i++)
+            for (int i = 0; i < pnFocalMappingList.Count; i++)
             {
-                string pn = pnFocalMList[i].Pn;
-                int gratingType = pnFocalMList[i].GratingType;
-                int order = pnFocalMList[i].Order;
+                string pn = pnFocalMappingList[i].Pn;
+                int gratingType = pnFocalMappingList[i].GratingType;
+                int order = pnFocalMappingList[i].Order;
                 dicList.Add(new SYS_DIC()
                 {
                     Name = pn,
@@ -290,7 +289,7 @@ namespace GarneVik.Module.Compute
                 decimal gratingLineF = gratingLine.ToDecimal();
                 model.GratingLine = gratingLineF;
                 //取得对应栅数的光栅宽度值
-                decimal FL1200WaveWidth = baseModelList.Find(f => f.GratingLine == gratingLineF).WaveWidth;
+                decimal baseWaveWidth = baseModelList.Find(f => f.GratingLine == gratingLineF).WaveWidth;
                 //获取对应光栅与焦距的所有的projection_focal_length
                 decimal focalLen = pfmModel.FocalLen;//保证焦距全为m2焦距
                 // y_dim is this row's detector length. CCD_y_dim and focalLen belong to ATP2400.
@@ -304,7 +303,7 @@ namespace GarneVik.Module.Compute
                     // Width = ATP2400 width × ATP2400 M2 focal length × this detector length /
                     // (ATP2400 detector length × this M2 focal length). For example, 100 × 300 ×
                     // 25 / (28 × 200) = 133.93, which rounds to 134.
-                    var calVal = FL1200WaveWidth * focalLen * y_dim / (CCD_y_dim * focalLenM2);
+                    var calVal = baseWaveWidth * focalLen * y_dim / (CCD_y_dim * focalLenM2);
                     model.WaveWidth = Math.Round(calVal);
                 }
                 model.CreateTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
@@ -399,13 +398,13 @@ namespace GarneVik.Module.Compute
             {
                 dicList.Add(new SYS_DIC()
                 {
-                    Name = unitList[i].ToString(),
-                    CH_Name = unitList[i].ToString(),
+                    Name = unitList[i],
+                    CH_Name = unitList[i],
                     ParentID = parentId,
                     Remark = "lm",
                     Order = i + 1,
                     CreateTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
-                    EN_Name = unitList[i].ToString()
+                    EN_Name = unitList[i]
                 });
             }
             _computeService.AddDic(dicList, parentId);
@@ -421,13 +420,13 @@ namespace GarneVik.Module.Compute
             {
                 dicList.Add(new SYS_DIC()
                 {
-                    Name = unitList[i].ToString(),
-                    CH_Name = unitList[i].ToString(),
+                    Name = unitList[i],
+                    CH_Name = unitList[i],
                     ParentID = parentId,
                     Remark = "hw",
                     Order = i + 1,
                     CreateTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
-                    EN_Name = unitList[i].ToString()
+                    EN_Name = unitList[i]
                 });
             }
             _computeService.AddDic(dicList, parentId);
