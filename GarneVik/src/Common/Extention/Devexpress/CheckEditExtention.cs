@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 
 namespace GarneVik.Common.Extention.Devexpress
 {
-    public static class RadioGroupExtention
+    public static class CheckEditExtention
     {
         /// <summary>
         /// CheckEdit counterpart of the RadioGroup skin helper. A null or empty name falls back to
