@@ -24,7 +24,7 @@ namespace GarneVik.Module.Base
         {
             get { return _selectOption; }
         }
-        public GratingSelect(ILogger logger, ILocalize localize, IUserCfg userCfg, Services.Configuration.IUserCfgService userCfgService)
+        public GratingSelect(ILogger logger, ILocalize localize, IUserCfg userCfg, IUserCfgService userCfgService)
             : base(logger, localize, userCfg, userCfgService)
         {
             InitializeComponent();

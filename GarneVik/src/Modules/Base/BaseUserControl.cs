@@ -55,7 +55,7 @@ namespace GarneVik.Modules.Base
             var log = new LogInfo();
             log.Message = msg;
             log.Org = org;
-            Model.Business.EventExtention.Instance.RaiseWriteLog(this, new BaseEventArgs() { Data = log });
+            EventExtention.Instance.RaiseWriteLog(this, new BaseEventArgs() { Data = log });
             Console.WriteLine(msg);
         }
     }
